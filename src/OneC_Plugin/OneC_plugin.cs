@@ -11,7 +11,6 @@ using XHE.Plugin;
 using XHE.Plugin.Tools;
 using XHEPluginsCommon;
 using XHEPluginsCommon.ForTests;
-using XHEPluginsCommon.Logging;
 using XHEPluginsCommon.Attributes;
 
 using OneC_Plugin.Properties;
@@ -113,6 +112,8 @@ namespace OneC_Plugin
 			TestContentItemFactory.CreateManualItem(Path.Combine("Resources", "Бром.cfe")),
 			TestContentItemFactory.CreateManualItem(Path.Combine("Resources", "brom_УстановкаРолейПользователейс.epf")),
 		};
+
+		protected override IEnumerable<TestContentItem> TestContentItems => _testContentItems;
 
 
 

@@ -530,19 +530,19 @@ namespace OneC_Plugin.Work
         /// Выполняет подключение COM-коннектора к информационной базе
         /// </summary>
         /// <param name="connection_string">Строка подключения: к файловой или серверной базе</param>
-        /// <param name="platformType">Bitness платформы 1С: x32 или x64</param>
+        /// <param name="platformType">Версия платформы 1С: V82 или V83</param>
         /// <param name="path_to_platform">Полный путь к 1cestart.exe</param>
         /// <returns>Объект COM-коннектора для подключения к базе 1С</returns>
         private static dynamic get_connector(string connection_string, string platformType, string path_to_platform)
         {
             try
             {
-                // The platform type is parsed case-insensitively, so "X32" is accepted. An
-                // unparseable or empty value falls back to x64.
+                // The platform type is parsed case-insensitively, so "v82" is accepted. An
+                // unparseable or empty value falls back to V83.
                 var status = Enum.TryParse(platformType, true, out PlatformType type);
 
                 var comObject = new COMConnector();
-                dynamic v83Com = comObject.GetComConnectorInstance(new OneCStartupParameters { PlatformType = status ? type : PlatformType.x64, PathToPlatform = path_to_platform });
+                dynamic v83Com = comObject.GetComConnectorInstance(new OneCStartupParameters { PlatformType = status ? type : PlatformType.V83, PathToPlatform = path_to_platform });
                 // The returned object is the live connection produced by the COM connector's
                 // Connect. Callers must hand it to connector_release when they are done with it.
                 return v83Com.Connect(connection_string);
@@ -572,7 +572,7 @@ namespace OneC_Plugin.Work
         /// Выполняет получение всех имен справочников в информационной базе
         /// </summary>
         /// <param name="connection_string">Строка подключения: к файловой или серверной информационной базе</param>
-        /// <param name="platform_type">Тип платформы 1С: x32 или x64</param>
+        /// <param name="platform_type">Тип платформы 1С: V82 или V83</param>
         /// <param name="path_to_platform">Полный путь к 1cestart.exe</param>
         /// <returns>Имена справочников в информационной базе, каждое на новой строке
         /// Если имена получить не удалось, возвращается пустая строка</returns>
@@ -606,7 +606,7 @@ namespace OneC_Plugin.Work
         /// Выполняет запрос к указанному справочнику для получения всех полей и значений его строк
         /// </summary>
         /// <param name="connection_string">Строка подключения: к файловой или серверной информационной базе</param>
-        /// <param name="platform_type">Тип платформы 1С: x32 или x64</param>
+        /// <param name="platform_type">Тип платформы 1С: V82 или V83</param>
         /// <param name="path_to_platform">Полный путь к 1cestart.exe</param>
         /// <param name="catalog_name">Название каталога, по которому необходимо получить все строки со значениями</param>
         /// <returns>Строки из справочника и их значения. Строки представляют списков словарей, в которых ключ - имя поля, а значение - значение,
@@ -670,7 +670,7 @@ namespace OneC_Plugin.Work
         /// Выполняет получение всех имен документов в информационной базе
         /// </summary>
         /// <param name="connection_string">Строка подключения: к файловой или серверной информационной базе</param>
-        /// <param name="platform_type">Тип платформы 1С: x32 или x64</param>
+        /// <param name="platform_type">Тип платформы 1С: V82 или V83</param>
         /// <param name="path_to_platform">Полный путь к 1cestart.exe</param>
         /// <returns>Имена документов в информационной базе, каждое на новой строке
         /// Если имена получить не удалось, возвращается пустая строка</returns>
@@ -701,7 +701,7 @@ namespace OneC_Plugin.Work
         /// Выполняет запрос к указанному типу документа для получения всех полей и значений его строк
         /// </summary>
         /// <param name="connection_string">Строка подключения: к файловой или серверной информационной базе</param>
-        /// <param name="platform_type">Тип платформы 1С: x32 или x64</param>
+        /// <param name="platform_type">Тип платформы 1С: V82 или V83</param>
         /// <param name="path_to_platform">Полный путь к 1cestart.exe</param>
         /// <param name="doc_name">Название документа, по которому необходимо получить все строки со значениями</param>
         /// <returns>Строки из документов и их значения. Строки представляют списков словарей, в которых ключ - имя поля, а значение - значение,
