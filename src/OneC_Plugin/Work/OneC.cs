@@ -420,14 +420,14 @@ namespace OneC_Plugin.Work
         public static bool create_db(string path_to_platform, string connection_string, string db_name, string db_template)
         {
             // Only PathToPlatform is set here, so the connection string and the creation switches
-            // travel entirely in the custom command part. The /AddInList and /UseTemplate switches
+            // travel entirely in the custom command part of CREATEINFOBASE. The /AddInList and /UseTemplate switches
             // are added only when their values are non-empty.
-            return OneCRunCmdCommand("DESIGNER", new OneCStartupParameters
+            return OneCRunCmdCommand("CREATEINFOBASE", new OneCStartupParameters
                 {
                     PathToPlatform = path_to_platform,
                 },
                 "Не удалось создать базу данных. Проверьте параметры подключения",
-                $"{connection_string}; $" +
+                $"{connection_string} " +
                 $"{(string.IsNullOrEmpty(db_name) ? "" : "/AddInList " + db_name)} " +
                 $"{(string.IsNullOrEmpty(db_template) ? "" : "/UseTemplate " + db_template)} /Visible");
         }
