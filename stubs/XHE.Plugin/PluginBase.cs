@@ -61,8 +61,8 @@ namespace XHE.Plugin
         public Task InitTest()
         {
             var folder = Path.GetDirectoryName(GetType().Assembly.Location);
-            foreach (var item in TestContentItems.Where(i => !File.Exists(Path.Combine(folder, i.Path))))
-                _Connector?.AddErrorToDebugPane($"Test file is missing: {Path.Combine(folder, item.Path)}");
+            foreach (var path in TestContentItems.Select(i => Path.Combine(folder, i.Path)).Where(p => !File.Exists(p)))
+                _Connector?.AddErrorToDebugPane($"Test file is missing: {path}");
             return Task.CompletedTask;
         }
     }
