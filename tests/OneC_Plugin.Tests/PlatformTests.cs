@@ -20,6 +20,12 @@ namespace OneC_Plugin.Tests
                 File.WriteAllText(Path.Combine(Dir, name), "");
         }
 
+        /// <summary>Runs a launch job with "name=value|..." pairs and the stand-in as its platform.</summary>
+        private string Launch(string command, string pairs, string platform = "{stub}")
+        {
+            return Run(command, ("path_to_platform=" + platform + "|" + pairs).Split('|'));
+        }
+
         [Theory]
         [InlineData("dump_config", FileBase + "|config_path=out.cf", "[DESIGNER][/F][{dir}/base][/N][admin][/P][secret][/DumpCfg][{dir}/out.cf][/Visible]")]
         [InlineData("load_config", ServerBase + "|config_path=in.cf", "[DESIGNER][/S][srv1/trade][/N][admin][/P][secret][/LoadCfg][{dir}/in.cf][/Visible]")]
@@ -38,24 +44,24 @@ namespace OneC_Plugin.Tests
         [InlineData("execute_command_epf", ServerBase + "|path_to_epf=job.epf", "[ENTERPRISE][/S][srv1/trade][/N][admin][/P][secret][/EXECUTE][{dir}/job.epf]")]
         public void LaunchJob_StartsPlatformWithItsSwitches(string command, string pairs, string logged)
         {
-            Assert.Equal("true", Run(command, ("path_to_platform={stub}|" + pairs).Split('|')));
+            Assert.Equal("true", Launch(command, pairs));
             Assert.Equal(logged.Replace("{dir}", Dir), WaitForLog());
         }
 
         [Fact]
         public void LaunchErrors_GiveFalseAndNoLaunch()
         {
-            Assert.Equal("false", Run("open_enterprise", ("path_to_platform=|" + FileBase).Split('|')));
+            Assert.Equal("false", Launch("open_enterprise", FileBase, platform: ""));
             Assert.Contains("PathToPlatform", Connector.DebugPane.Last());
-            Assert.Equal("false", Run("open_configurator", ("path_to_platform={dir}/1cv8-missing|" + FileBase).Split('|')));
+            Assert.Equal("false", Launch("open_configurator", FileBase, platform: "{dir}/1cv8-missing"));
             Assert.Contains("1cv8-missing", Connector.DebugPane.Last());
             Assert.Equal("false", Run("open_enterprise_custom", "json_startup_parameters=null"));
-            Assert.Equal("false", Run("dump_config", ("path_to_platform={stub}|config_path=out.txt|" + FileBase).Split('|')));
-            Assert.Equal("false", Run("dump_config", ("path_to_platform={stub}|config_path=nowhere/out.cf|" + FileBase).Split('|')));
-            Assert.Equal("false", Run("dump_db", ("path_to_platform={stub}|output_db_path=out.cf|" + FileBase).Split('|')));
-            Assert.Equal("false", Run("save_db_config", ("path_to_platform={stub}|output_db_path=nowhere/s.xml|" + FileBase).Split('|')));
+            Assert.Equal("false", Launch("dump_config", "config_path=out.txt|" + FileBase));
+            Assert.Equal("false", Launch("dump_config", "config_path=nowhere/out.cf|" + FileBase));
+            Assert.Equal("false", Launch("dump_db", "output_db_path=out.cf|" + FileBase));
+            Assert.Equal("false", Launch("save_db_config", "output_db_path=nowhere/s.xml|" + FileBase));
             foreach (var (command, file) in new[] { ("load_config", "config_path"), ("update_config", "config_path"), ("restore_db", "input_db_path"), ("execute_command_epf", "path_to_epf") })
-                Assert.Equal("false", Run(command, ($"path_to_platform={{stub}}|{file}=gone.bin|" + FileBase).Split('|')));
+                Assert.Equal("false", Launch(command, $"{file}=gone.bin|" + FileBase));
 
             Thread.Sleep(1000);
             Assert.False(File.Exists(Log));
@@ -64,7 +70,7 @@ namespace OneC_Plugin.Tests
         [Fact]
         public void NullSpelledFileArgument_ReachesTheMethodAsNull()
         {
-            Assert.Equal("false", Run("load_config", ("path_to_platform={stub}|config_path=None|" + FileBase).Split('|')));
+            Assert.Equal("false", Launch("load_config", "config_path=None|" + FileBase));
             Assert.EndsWith("не найден файл ", Connector.DebugPane.Last());
         }
 
@@ -73,10 +79,10 @@ namespace OneC_Plugin.Tests
         {
             var lockFile = Path.Combine(Dir, "base", "1Cv8.cdn");
             File.WriteAllText(lockFile, "");
-            Assert.Equal("true", Run("users_allow_login", ("path_to_platform={stub}|db_catalog={dir}/base|is_server=true").Split('|')));
+            Assert.Equal("true", Launch("users_allow_login", "db_catalog={dir}/base|is_server=true"));
             Assert.True(File.Exists(lockFile));
 
-            Assert.Equal("true", Run("users_allow_login", ("path_to_platform={stub}|" + FileBase).Split('|')));
+            Assert.Equal("true", Launch("users_allow_login", FileBase));
             Assert.False(File.Exists(lockFile));
             Assert.True(File.Exists(Path.Combine(Dir, "in.cf")));
         }
