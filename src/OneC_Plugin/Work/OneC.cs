@@ -39,10 +39,12 @@ namespace OneC_Plugin.Work
                     process_1c.StartInfo.UseShellExecute = true;
                     process_1c.StartInfo.FileName = oneCParameters.PathToPlatform;
                     // The final argument line is the mode keyword, then the startup parameters as
-                    // space-separated "Name Value" pairs, then the operation-specific switches.
+                    // space-separated pairs such as /F "C:\base", each value in double quotes so that
+                    // a path or password with spaces stays one argument, then the operation-specific
+                    // switches.
                     // Because customCommands comes last, its switches follow the connection
                     // parameters.
-                    process_1c.StartInfo.Arguments = command + " " + oneCParameters.CreateArgumentsString(" ", " ") + " " + customCommands;
+                    process_1c.StartInfo.Arguments = command + " " + oneCParameters.CreateArgumentsString(" ", " ", "\"") + " " + customCommands;
                     process_1c.StartInfo.CreateNoWindow = true;
                     process_1c.StartInfo.ErrorDialog = false;
                     // The working directory is set to the platform executable's folder, so
@@ -52,6 +54,7 @@ namespace OneC_Plugin.Work
                     // for 1C to finish, and it does not read the exit code. A true result
                     // therefore means only that the launch succeeded, not that the operation did.
                     process_1c.Start();
+                    process_1c.Dispose();
 
                     return true;
                 }
@@ -428,8 +431,8 @@ namespace OneC_Plugin.Work
                 },
                 "Не удалось создать базу данных. Проверьте параметры подключения",
                 $"{connection_string} " +
-                $"{(string.IsNullOrEmpty(db_name) ? "" : "/AddInList " + db_name)} " +
-                $"{(string.IsNullOrEmpty(db_template) ? "" : "/UseTemplate " + db_template)} /Visible");
+                $"{(string.IsNullOrEmpty(db_name) ? "" : "/AddInList \"" + db_name + "\"")} " +
+                $"{(string.IsNullOrEmpty(db_template) ? "" : "/UseTemplate \"" + db_template + "\"")} /Visible");
         }
 
         /// <summary>
@@ -619,7 +622,7 @@ namespace OneC_Plugin.Work
 
             if (connector != null)
             {
-                var catalog = new List<Dictionary<string, string>>();
+                var catalog = new List<Dictionary<string, dynamic>>();
                 foreach (var item in connector.Metadata.Catalogs)
                 {
                     // Catalog names are compared case-insensitively, the same way as document
@@ -632,7 +635,8 @@ namespace OneC_Plugin.Work
 
                         for (int row = 0; row < result.Count(); row++)
                         {
-                            var line = new Dictionary<string, string>();
+                            // Values keep their own type (number, date, reference), as in documents.
+                            var line = new Dictionary<string, dynamic>();
                             // Each row is added before its columns are read. A column that throws
                             // is skipped by the empty catch, so it is absent from that row's
                             // dictionary.
@@ -771,17 +775,22 @@ namespace OneC_Plugin.Work
                                         query_details.SetParameter("Ref", doc_ref);
 
                                         var result_details = query_details.Execute().Unload();
+                                        // The section's lines go under its name as one list, each line
+                                        // keeping its values' own types.
+                                        var section_lines = new List<Dictionary<string, dynamic>>();
 
                                         for (int detail_row = 0; detail_row < result_details.Count(); detail_row++)
                                         {
-                                            var result_line = new Dictionary<string, string>();
+                                            var result_line = new Dictionary<string, dynamic>();
                                             for (int j = 0; j < result_details.Columns.Count(); j++)
                                             {
                                                 result_line.Add(result_details.Columns.Get(j).Name, result_details.Get(detail_row).Get(j));
                                             }
 
-                                            line.Add(name, result_line);
+                                            section_lines.Add(result_line);
                                         }
+
+                                        line.Add(name, section_lines);
                                     }
                                 }
                                 catch { }
