@@ -180,8 +180,11 @@ namespace OneC_Plugin.Work
                 // The process is killed before throwing so no hung regsvr32 is left holding the
                 // library.
                 process.Kill();
+                process.Dispose();
                 throw new InvalidOperationException(reason);
             }
+
+            process.Dispose();
         }
 
         /// <summary>
@@ -482,16 +485,20 @@ namespace OneC_Plugin.Work
         /// </summary>
         private void KillComSurrogateProcess()
         {
-            // This matches every process named dllhost, not only those hosting the connector.
+            // Of the processes named dllhost, only those that have the connector library loaded are
+            // stopped; surrogates of other applications are left running.
             var comProcesses = Process.GetProcesses().Where(pr => pr.ProcessName.Equals(_dllHostProcessName, StringComparison.InvariantCultureIgnoreCase));
 
             foreach (var comProcess in comProcesses)
             {
                 try
                 {
-                    // A process that cannot be stopped is logged and skipped, so the loop still
-                    // reaches the remaining processes.
-                    comProcess.Kill();
+                    // A process that cannot be inspected or stopped is logged and skipped, so the
+                    // loop still reaches the remaining processes.
+                    if (comProcess.Modules.Cast<ProcessModule>().Any(module => module.ModuleName.Equals(_1CComLibraryName, StringComparison.InvariantCultureIgnoreCase)))
+                    {
+                        comProcess.Kill();
+                    }
                 }
                 catch (Exception e)
                 {
