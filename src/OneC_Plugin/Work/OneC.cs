@@ -542,13 +542,13 @@ namespace OneC_Plugin.Work
             {
                 // The platform type is parsed case-insensitively, so "v82" is accepted. An
                 // unparseable or empty value falls back to V83.
-                var status = Enum.TryParse(platformType, true, out PlatformType type);
+                var isParsed = Enum.TryParse(platformType, true, out PlatformType type);
 
-                var comObject = new COMConnector();
-                dynamic v83Com = comObject.GetComConnectorInstance(new OneCStartupParameters { PlatformType = status ? type : PlatformType.V83, PathToPlatform = path_to_platform });
+                var comConnector = new COMConnector();
+                dynamic connectorInstance = comConnector.GetComConnectorInstance(new OneCStartupParameters { PlatformType = isParsed ? type : PlatformType.V83, PathToPlatform = path_to_platform });
                 // The returned object is the live connection produced by the COM connector's
                 // Connect. Callers must hand it to connector_release when they are done with it.
-                return v83Com.Connect(connection_string);
+                return connectorInstance.Connect(connection_string);
             }
             catch (Exception ex)
             {
@@ -685,17 +685,17 @@ namespace OneC_Plugin.Work
 
             if (connector != null)
             {
-                var catalogs = new List<string>();
+                var documents = new List<string>();
 
                 foreach (var item in connector.Metadata.Documents)
                 {
-                    catalogs.Add(item.Name);
+                    documents.Add(item.Name);
                 }
 
                 connector_release(connector);
 
                 // As with catalogs, an empty result cannot be told apart from a failed connection.
-                return string.Join(Environment.NewLine, catalogs);
+                return string.Join(Environment.NewLine, documents);
             }
 
             return string.Empty;
