@@ -646,8 +646,8 @@ namespace OneC_Plugin.Work
                             {
                                 try
                                 {
-                                    var name = result.columns.get(i).name;
-                                    var value = result.get(row).get(i);
+                                    var name = result.Columns.Get(i).Name;
+                                    var value = result.Get(row).Get(i);
 
                                     // Dictionary.Add throws if a column name repeats. That
                                     // exception is swallowed like any other per-column error, so
