@@ -90,7 +90,7 @@ namespace XHEActivity.Plgn.OneCPlugin.ConfigCategory
         /// </summary>
         protected override bool Execute(CodeActivityContext context)
         {
-            var test = OneC.update_config(
+            return OneC.update_config(
                PathToPlatform.Get(context),
                DbCatalog.Get(context),
                UserName.Get(context),
@@ -98,7 +98,6 @@ namespace XHEActivity.Plgn.OneCPlugin.ConfigCategory
                ConfigPath.Get(context),
                IsServer.Get(context)
                );
-            return test;
         }
     }
 }
