@@ -56,19 +56,17 @@ namespace XHEActivity.Plgn.OneCPlugin.CatalogsCategory
 
         protected override string Execute(CodeActivityContext context)
         {
-            {
-                // Obtain the runtime value of the input arguments
-                var connectionString = ConnectionString.Get(context);
-                // Every argument is read from the context for this run only, because an InArgument
-                // holds no value outside execution.
-                var platformType = PlatformType.Get(context);
-                var pathToPlatform = PathToPlatform.Get(context);
-                var catalogName = CatalogName.Get(context);
+            // Obtain the runtime value of the input arguments
+            var connectionString = ConnectionString.Get(context);
+            // Every argument is read from the context for this run only, because an InArgument
+            // holds no value outside execution.
+            var platformType = PlatformType.Get(context);
+            var pathToPlatform = PathToPlatform.Get(context);
+            var catalogName = CatalogName.Get(context);
 
-                // The order must match the worker: connection string, platform type, platform
-                // path, catalog name. All are strings, so a swap still compiles.
-                return OneC_Plugin.Work.OneC.get_catalog_by_name(connectionString, platformType, pathToPlatform, catalogName);
-            }
+            // The order must match the worker: connection string, platform type, platform
+            // path, catalog name. All are strings, so a swap still compiles.
+            return OneC_Plugin.Work.OneC.get_catalog_by_name(connectionString, platformType, pathToPlatform, catalogName);
         }
     }
 }
